@@ -2,7 +2,7 @@ namespace Refit.Implementation
 {
     [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage, global::System.Diagnostics.DebuggerNonUserCode, global::Sysato.Module.OssRefitInternalGenerated.Preserve, global::System.Reflection.Obfuscation(Exclude = true), global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
 
-    internal static class Generated
+    internal static class GeneratedSysato_Module_Oss
     {
 
         #region Module OSS FileClient
@@ -114,7 +114,7 @@ namespace Refit.Implementation
         /// from being trimmed away.
         /// </summary>
         [global::System.Runtime.CompilerServices.ModuleInitializer]
-        [global::System.Diagnostics.CodeAnalysis.DynamicDependency(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.All, typeof(Generated))]
+        [global::System.Diagnostics.CodeAnalysis.DynamicDependency(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.All, typeof(GeneratedSysato_Module_Oss))]
         public static void Initialize()
         {
             // This is a place holder for the module initializer.

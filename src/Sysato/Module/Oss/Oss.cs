@@ -36,13 +36,13 @@ namespace Sysato.Module.Oss
     public interface IFileClient
     {
         //文件上传 单个/多个
-        [Refit.Post("/file/upload")]
+        [global::Refit.Post("/file/upload")]
         Task<List<UploadFileResultEntry>> Upload(string uploadpath, string bucketName);
 
         /// <summary>
         /// The input is sent as the JSON body; the two strings carry no Refit attribute.
         /// </summary>
-        [Refit.Post("/file/save")]
-        Task<List<UploadFileResultEntry>> Save(string uploadpath, string bucketName, [Refit.Body] FileUploadInput input);
+        [global::Refit.Post("/file/save")]
+        Task<List<UploadFileResultEntry>> Save(string uploadpath, string bucketName, [global::Refit.Body] FileUploadInput input);
     }
 }
