@@ -110,7 +110,7 @@ namespace Refit.Implementation
         #endregion
 
         /// <summary>
-        /// Runs once when the module loads; the DynamicDependency keeps the members of Generated
+        /// Runs once when the module loads; the DynamicDependency keeps the members of this class
         /// from being trimmed away.
         /// </summary>
         [global::System.Runtime.CompilerServices.ModuleInitializer]
